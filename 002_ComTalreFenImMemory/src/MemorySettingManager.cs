@@ -1,0 +1,51 @@
+using System;
+using System.Runtime.Serialization.Formatters.Soap;
+using System.IO;
+
+namespace Com.TalreFen.ImMemory
+{
+    [Serializable]
+    public class MemorySettingManager
+    {
+        /// <summary>
+        /// 从指定文件中读取设置信息
+        /// </summary>
+        public static MemorySetting ReadSetting(String settingFile)
+        {
+            try
+            {
+                if (!File.Exists(settingFile))
+                {
+                    throw (new Exception("未找到文件：" + settingFile));
+                }
+                using (FileStream fs = new FileStream(settingFile, FileMode.Open, FileAccess.Read))
+                {
+                    SoapFormatter sFormatter = new SoapFormatter();
+                    return sFormatter.Deserialize(fs) as MemorySetting;
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                return null;
+            }
+        }
+        public static Boolean SaveSetting(MemorySetting setting, String filePath)
+        {
+            try
+            {
+                using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.Write))
+                {
+                    SoapFormatter sFormatter = new SoapFormatter();
+                    sFormatter.Serialize(fs, setting);
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+                return false;
+            }
+        }
+    }
+}
