@@ -69,7 +69,7 @@ namespace Com.TalreFen.ImMemory
             try
             {
                 Process[] processes = Process.GetProcesses();
-                MemoryInfo mInfo = GetMemoryInfo(MemoryUnitType.M);
+                MemoryInfo mInfo = GetMemoryInfo(MemoryUnitType.MB);
                 if (m_BeforeMemoryClean != null)
                 {
                     m_BeforeMemoryClean(mInfo, null);
@@ -92,7 +92,7 @@ namespace Com.TalreFen.ImMemory
                 GC.WaitForPendingFinalizers();
                 if (m_AfterMemoryClean != null)
                 {
-                    m_AfterMemoryClean(mInfo, GetMemoryInfo(MemoryUnitType.M));
+                    m_AfterMemoryClean(mInfo, GetMemoryInfo(MemoryUnitType.MB));
                 }
             }
             catch (Exception ex)
@@ -146,7 +146,7 @@ namespace Com.TalreFen.ImMemory
                 case MemoryUnitType.KB:
                     mi = MemoryInfo_BytesToKB(mi);
                     break;
-                case MemoryUnitType.M:
+                case MemoryUnitType.MB:
                     mi = MemoryInfo_BytesToKB(mi);
                     mi = MemoryInfo_BytesToKB(mi);
                     break;

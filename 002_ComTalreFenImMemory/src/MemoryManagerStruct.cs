@@ -12,7 +12,7 @@ namespace Com.TalreFen.ImMemory
         /// </summary>
         B,
         KB,
-        M
+        MB
     }
 
     /// <summary>
