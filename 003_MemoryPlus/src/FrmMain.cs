@@ -589,8 +589,9 @@ namespace MemoryPlus
             {
                 tmrMemoryInfo内存详情计时器_Tick(null, null);
             }
-            // The logged amount is free memory after the clean minus free memory before it.
-            string log = string.Format("{0} >> 成功回收({1}-{2}){3}M的内存\r\n", DateTime.Now, afterCleanInfo.dwAvailPhys, beforeCleanInfo.dwAvailPhys, afterCleanInfo.dwAvailPhys - beforeCleanInfo.dwAvailPhys);
+            // The logged amount is free memory after the clean minus free memory before it,
+            // negative when less is free afterwards.
+            string log = string.Format("{0} >> 成功回收({1}-{2}){3}M的内存\r\n", DateTime.Now, afterCleanInfo.dwAvailPhys, beforeCleanInfo.dwAvailPhys, (long)afterCleanInfo.dwAvailPhys - beforeCleanInfo.dwAvailPhys);
             txtLog.AppendText(log);
         }
 
@@ -603,7 +604,7 @@ namespace MemoryPlus
             #region 内存低时开启自动回收
 
             // 第一次进入这个方法,如果低内存警告也没满足自动回收内存改变量的话，则会发生死循环重复回收内存
-            if (currentInfo.dwAvailPhys < MemorySetting.MemoryWarningLevel_Low && !IsCleanedWhenLowMemory)
+            if (MemorySetting.AutoCleanMemoryUnderLow && currentInfo.dwAvailPhys < MemorySetting.MemoryWarningLevel_Low && !IsCleanedWhenLowMemory)
             {
                 MemoryManager.CleanMemory(MemorySetting.NoCleanProcesses);
                 this.IsCleanedWhenLowMemory = true;
