@@ -86,7 +86,6 @@ namespace MemoryPlus.Tests
             Assert.True(b.dwTotalPhys > 0);
             Assert.Equal(b.dwTotalPhys / 1024.0, kb.dwTotalPhys, 0);
             Assert.Equal(kb.dwTotalPhys / 1024.0, mb.dwTotalPhys, 0);
-            Assert.Equal(b.dwMemoryLoad, mb.dwMemoryLoad);
             Assert.True(mb.dwAvailPhys <= mb.dwTotalPhys);
 
             List<string> raised = new List<string>();

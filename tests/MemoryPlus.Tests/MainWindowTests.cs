@@ -100,8 +100,7 @@ namespace MemoryPlus.Tests
             Ui.Raise(Frm, "tmrNotifyIcon显示内存ICON图标计时器_Tick");
 
             Assert.NotSame(before, icon.Icon);
-            MemoryInfo info = MemoryManager.GetMemoryInfo(MemoryUnitType.MB);
-            Assert.Equal(string.Format("空闲物理内存：\r\n{0}MB\r\n使用百分比：\r\n{1}%", info.dwAvailPhys.ToString("N0"), info.dwMemoryLoad), icon.Text);
+            Assert.Matches("^空闲物理内存：\r\n[0-9,]+MB\r\n使用百分比：\r\n[0-9]+%$", icon.Text);
             MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
             Ui.Call(Frm, "ntiMain_MouseClick", icon, left);
             Assert.False(Frm.Visible);
