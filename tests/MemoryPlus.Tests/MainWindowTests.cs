@@ -90,7 +90,7 @@ namespace MemoryPlus.Tests
         }
 
         [Fact]
-        public void TrayIcon_ShowsFreeMemoryEachSecondAndALeftClickTogglesTheWindow()
+        public void TrayIcon_ShowsFreeMemoryEachSecondAndALeftClickOrItsMenuTogglesTheWindow()
         {
             NotifyIcon icon = Control<NotifyIcon>("ntiMain");
             Icon before = icon.Icon;
@@ -108,6 +108,8 @@ namespace MemoryPlus.Tests
             Assert.False(Frm.Visible);
             Ui.Call(Frm, "ntiMain_MouseClick", icon, left);
             Assert.True(Frm.Visible);
+            Control<ToolStripMenuItem>("显示隐藏窗口WToolStripMenuItem").PerformClick();
+            Assert.False(Frm.Visible);
         }
 
         [Fact]
@@ -229,9 +231,12 @@ namespace MemoryPlus.Tests
         [Fact]
         public void CleanNow_LogsFreeMemoryBeforeAndAfter()
         {
-            Ui.Raise(Frm, "回收内存RToolStripMenuItem_Click");
+            Control<ToolStripMenuItem>("回收内存RToolStripMenuItem").PerformClick();
+            Control<Button>("btn立即清理").PerformClick();
+            Control<ToolStripMenuItem>("立即清理内存CToolStripMenuItem").PerformClick();
 
-            Assert.Matches(@" >> 成功回收\(\d+-\d+\)-?\d+M的内存$", LogRows.Single());
+            Assert.Equal(3, LogRows.Length);
+            Assert.All(LogRows, row => Assert.Matches(@" >> 成功回收\(\d+-\d+\)-?\d+M的内存$", row));
         }
 
         [Fact]
