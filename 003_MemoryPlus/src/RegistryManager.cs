@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -35,10 +34,11 @@ namespace MemoryPlus
         {
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RunKeyPath))
             {
-                bool exists = AutoRunCommand.Equals(key.GetValue(ValueName) as string);
+                string command = AutoRunCommand;
+                bool exists = command.Equals(key.GetValue(ValueName) as string);
                 if (!exists && autoAdd)
                 {
-                    key.SetValue(ValueName, AutoRunCommand);
+                    key.SetValue(ValueName, command);
                     exists = true;
                 }
                 return exists;

@@ -18,24 +18,28 @@ typedef struct
     uint32_t dwAvailVirtual;
 } MemoryInfo;
 
-/* The value of a "Name:   123 kB" line of the given file, in bytes; 0 when it is missing. */
-static unsigned long long read_kb(const char *file, const char *name)
+/* Reads the "Name:   123 kB" lines of the given file in one pass: values[i], in bytes, for
+ * names[i]; a missing line leaves 0. */
+static void read_kb(const char *file, const char *const names[], unsigned long long values[], int count)
 {
     char line[256];
-    unsigned long long value = 0;
-    size_t len = strlen(name);
+    unsigned long long value;
+    int i;
     FILE *f = fopen(file, "r");
-    if (f == NULL) return 0;
+    for (i = 0; i < count; i++) values[i] = 0;
+    if (f == NULL) return;
     while (fgets(line, sizeof line, f) != NULL)
     {
-        if (strncmp(line, name, len) == 0 && line[len] == ':')
+        for (i = 0; i < count; i++)
         {
-            sscanf(line + len + 1, "%llu", &value);
-            break;
+            size_t len = strlen(names[i]);
+            if (strncmp(line, names[i], len) == 0 && line[len] == ':' && sscanf(line + len + 1, "%llu", &value) == 1)
+            {
+                values[i] = value * 1024;
+            }
         }
     }
     fclose(f);
-    return value * 1024;
 }
 
 static uint32_t clamp(unsigned long long value)
@@ -45,11 +49,16 @@ static uint32_t clamp(unsigned long long value)
 
 void GlobalMemoryStatus(MemoryInfo *info)
 {
-    unsigned long long totalPhys = read_kb("/proc/meminfo", "MemTotal");
-    unsigned long long availPhys = read_kb("/proc/meminfo", "MemAvailable");
-    unsigned long long totalSwap = read_kb("/proc/meminfo", "SwapTotal");
-    unsigned long long freeSwap = read_kb("/proc/meminfo", "SwapFree");
-    unsigned long long usedVirtual = read_kb("/proc/self/status", "VmSize");
+    static const char *const memNames[] = { "MemTotal", "MemAvailable", "SwapTotal", "SwapFree" };
+    static const char *const statusNames[] = { "VmSize" };
+    unsigned long long mem[4];
+    unsigned long long usedVirtual;
+    read_kb("/proc/meminfo", memNames, mem, 4);
+    read_kb("/proc/self/status", statusNames, &usedVirtual, 1);
+    unsigned long long totalPhys = mem[0];
+    unsigned long long availPhys = mem[1];
+    unsigned long long totalSwap = mem[2];
+    unsigned long long freeSwap = mem[3];
     unsigned long long limit = RLIM_INFINITY;
     struct rlimit as;
     if (getrlimit(RLIMIT_AS, &as) == 0) limit = as.rlim_cur;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -180,7 +181,7 @@ namespace MemoryPlus.Tests
                 m_Timer.Interval = 50;
                 m_Timer.Tick += delegate
                 {
-                    foreach (Form form in new List<Form>(EnumerateOpenForms()))
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (!form.Modal || !form.Visible || seen.Contains(form)) continue;
                         seen.Add(form);
@@ -189,11 +190,6 @@ namespace MemoryPlus.Tests
                     }
                 };
                 m_Timer.Start();
-            }
-
-            private static IEnumerable<Form> EnumerateOpenForms()
-            {
-                foreach (Form form in Application.OpenForms) yield return form;
             }
 
             public void Dispose()
