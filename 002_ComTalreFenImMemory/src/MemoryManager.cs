@@ -85,7 +85,7 @@ namespace Com.TalreFen.ImMemory
                     }
                     catch (Exception ex)
                     {
-                        Console.WriteLine(String.Concat("MemoryManager >>> CleanMemory【PROCESS】 ERROR:" + processes[i].ProcessName, ex.Message));
+                        Console.WriteLine(String.Concat("MemoryManager >>> CleanMemory【PROCESS】 ERROR:" + processes[i].Id, ex.Message));
                     }
                 }
                 GC.Collect();

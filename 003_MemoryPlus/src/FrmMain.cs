@@ -396,15 +396,22 @@ namespace MemoryPlus
 
         private void tmrProcess进程监视计时器_Tick(object sender, EventArgs e)
         {
-            List<Process> allProcessList = new List<Process>(Process.GetProcesses());
+            try
+            {
+                List<Process> allProcessList = new List<Process>(Process.GetProcesses());
 
-            List<Process> existProcessItemList = new List<Process>();
+                List<Process> existProcessItemList = new List<Process>();
 
-            UpdateProcessListView(allProcessList, ref existProcessItemList);
+                UpdateProcessListView(allProcessList, ref existProcessItemList);
 
-            AddProcessToListView(allProcessList, existProcessItemList);
+                AddProcessToListView(allProcessList, existProcessItemList);
 
-            SetNoCleanProcessItemHighLight();
+                SetNoCleanProcessItemHighLight();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("tmrProcess进程监视计时器_Tick ERROR:" + ex.Message);
+            }
         }
 
         private void tmrNotifyIcon显示内存ICON图标计时器_Tick(object sender, EventArgs e)
