@@ -707,6 +707,8 @@ namespace MemoryPlus
                 }
                 #endregion
 
+                // Mono's NotifyIcon(IContainer) leaves components empty, so the icon is disposed here.
+                ntiMain.Dispose();
             } 
         }
 

@@ -351,6 +351,8 @@ namespace MemoryPlus.Tests
         [Fact]
         public void Exit_YesSavesAndExitsNoHidesCancelStaysAndCloseHides()
         {
+            bool iconDisposed = false;
+            Control<NotifyIcon>("ntiMain").Disposed += delegate { iconDisposed = true; };
             using (Ui.AnswerBoxes(DialogResult.Cancel))
             {
                 Ui.Raise(Frm, "退出程序EToolStripMenuItem_Click");
@@ -367,6 +369,7 @@ namespace MemoryPlus.Tests
             Assert.False(Frm.IsDisposed);
             Assert.False(Frm.Visible);
             Assert.False(File.Exists(m_SettingFile));
+            Assert.False(iconDisposed);
 
             Frm.Visible = true;
             using (Ui.AnswerBoxes(DialogResult.Yes))
@@ -374,6 +377,7 @@ namespace MemoryPlus.Tests
                 Ui.Raise(Frm, "退出程序EToolStripMenuItem_Click");
             }
             Assert.True(Frm.IsDisposed);
+            Assert.True(iconDisposed);
             Assert.NotNull(MemorySettingManager.ReadSetting(m_SettingFile));
         }
     }
