@@ -27,7 +27,10 @@ namespace Com.TalreFen.ImMemory
             RectangleF rectangle = new RectangleF();
             rectangle.Location = new PointF(0, 0);
             rectangle.Size = size;
-            graphics.FillRectangle(new SolidBrush(memorySetting.GetWarnningAreaColor((Int32)memoryInfo.dwAvailPhys)), rectangle);
+            using (Brush brush = new SolidBrush(memorySetting.GetWarnningAreaColor((Int32)memoryInfo.dwAvailPhys)))
+            {
+                graphics.FillRectangle(brush, rectangle);
+            }
             //边框
             if (memorySetting.IconSetting.WarnningAreaBorderWidth > 0 && memorySetting.IconSetting.WarnningAreaBorderWidth * 2 < graphics.VisibleClipBounds.Width)
             {
@@ -40,7 +43,10 @@ namespace Com.TalreFen.ImMemory
                     new PointF(gap/2, size.Height-gap/2),
                     new PointF(gap/2,0)
                   };
-                graphics.DrawLines(new Pen(memorySetting.IconSetting.WarnningAreaBorderColor), p);
+                using (Pen pen = new Pen(memorySetting.IconSetting.WarnningAreaBorderColor))
+                {
+                    graphics.DrawLines(pen, p);
+                }
             }
         }
         /// <summary>
@@ -60,11 +66,16 @@ namespace Com.TalreFen.ImMemory
             graphics_Text.DrawString(memoryInfo.dwAvailPhys.ToString(), font, brush, pointF);
             graphics_Text.Save();
             graphics_Text.Dispose();
+            brush.Dispose();
+            font.Dispose();
 
             //根据图标大小重置 bitmap_Text 大小；
-            bitmap_Text = new Bitmap(bitmap_Text, new Size(16, 10));
+            Bitmap bitmap_Full = bitmap_Text;
+            bitmap_Text = new Bitmap(bitmap_Full, new Size(16, 10));
+            bitmap_Full.Dispose();
             // 把文字绘到原图标位图中
             graphics.DrawImage(bitmap_Text, new Point(0, 6));
+            bitmap_Text.Dispose();
            
         }
 
@@ -78,6 +89,7 @@ namespace Com.TalreFen.ImMemory
             DrawBackgrounAndTop(ref graphics, ref memoryInfo, ref memorySetting);
             //绘制文字
             DrawText(ref graphics, ref memoryInfo, ref memorySetting);
+            graphics.Dispose();
             return bitmap_Icon;
         }
     }

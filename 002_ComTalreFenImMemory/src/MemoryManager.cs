@@ -17,7 +17,22 @@ namespace Com.TalreFen.ImMemory
         private static extern int EmptyWorkingSet(IntPtr hwProc);
 
         [DllImport("kernel32")]
-        private static extern void GlobalMemoryStatus(ref MemoryInfo meminfo);
+        private static extern void GlobalMemoryStatus(ref MemoryStatus meminfo);
+
+        /// <summary>
+        /// GlobalMemoryStatus 所填的结构，除前两个外的字段随进程为 32 位或 64 位
+        /// </summary>
+        private struct MemoryStatus
+        {
+            public UInt32 dwLength;
+            public UInt32 dwMemoryLoad;
+            public UIntPtr dwTotalPhys;
+            public UIntPtr dwAvailPhys;
+            public UIntPtr dwTotalPageFile;
+            public UIntPtr dwAvailPageFile;
+            public UIntPtr dwTotalVirtual;
+            public UIntPtr dwAvailVirtual;
+        }
 
         #region 事件
         private static EventHandler m_BeforeMemoryClean;
@@ -50,6 +65,14 @@ namespace Com.TalreFen.ImMemory
             mInfo.dwTotalPhys = (UInt32)((float)mInfo.dwTotalPhys / 1024);
             mInfo.dwTotalVirtual = (UInt32)((float)mInfo.dwTotalVirtual / 1024);
             return mInfo;
+        }
+
+        /// <summary>
+        /// 超出 UInt32 的值记为 UInt32.MaxValue，与 32 位进程中的 GlobalMemoryStatus 相同
+        /// </summary>
+        private static UInt32 ToUInt32(UIntPtr value)
+        {
+            return (UInt32)Math.Min(value.ToUInt64(), UInt32.MaxValue);
         }
         #endregion
         #region Methods
@@ -87,6 +110,7 @@ namespace Com.TalreFen.ImMemory
                     {
                         Console.WriteLine(String.Concat("MemoryManager >>> CleanMemory【PROCESS】 ERROR:" + processes[i].Id, ex.Message));
                     }
+                    processes[i].Dispose();
                 }
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
@@ -125,9 +149,9 @@ namespace Com.TalreFen.ImMemory
         {
             get
             {
-                MemoryInfo mi = new MemoryInfo();
-                GlobalMemoryStatus(ref mi);
-                return mi;
+                MemoryStatus ms = new MemoryStatus();
+                GlobalMemoryStatus(ref ms);
+                return new MemoryInfo(ms.dwLength, ms.dwMemoryLoad, ToUInt32(ms.dwTotalPhys), ToUInt32(ms.dwAvailPhys), ToUInt32(ms.dwTotalPageFile), ToUInt32(ms.dwAvailPageFile), ToUInt32(ms.dwTotalVirtual), ToUInt32(ms.dwAvailVirtual));
             }
         }
         /// <summary>

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
 
@@ -21,6 +24,7 @@ namespace Com.TalreFen.ImMemory
                 using (FileStream fs = new FileStream(settingFile, FileMode.Open, FileAccess.Read))
                 {
                     SoapFormatter sFormatter = new SoapFormatter();
+                    sFormatter.Binder = new SettingBinder();
                     return sFormatter.Deserialize(fs) as MemorySetting;
                 }
             }
@@ -45,6 +49,24 @@ namespace Com.TalreFen.ImMemory
             {
                 Console.WriteLine(ex.Message);
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// 读取设置文件时只允许设置本身所含的类型
+        /// </summary>
+        private class SettingBinder : SerializationBinder
+        {
+            public override Type BindToType(String assemblyName, String typeName)
+            {
+                foreach (Type type in new Type[] { typeof(MemorySetting), typeof(IconSetting), typeof(NoCleanProcessCollection), typeof(Color) })
+                {
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == new AssemblyName(assemblyName).Name)
+                    {
+                        return type;
+                    }
+                }
+                throw new SerializationException("设置文件中含有不允许的类型：" + typeName);
             }
         }
     }

@@ -1,6 +1,8 @@
 /* Working replacement for kernel32's GlobalMemoryStatus, which Mono lacks off Windows.
- * It fills the caller's MemoryInfo (eight 32-bit fields, in bytes) from /proc/meminfo and this
- * process's own limits; like the Windows call, a value past 4 GB reads as 0xFFFFFFFF. */
+ * It fills the caller's MEMORYSTATUS (two 32-bit fields, then six pointer-sized ones, in bytes)
+ * from /proc/meminfo and this process's own limits; like the Windows call, a value past what a
+ * field holds reads as its largest value. */
+#include <stddef.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <string.h>
@@ -10,13 +12,13 @@ typedef struct
 {
     uint32_t dwLength;
     uint32_t dwMemoryLoad;
-    uint32_t dwTotalPhys;
-    uint32_t dwAvailPhys;
-    uint32_t dwTotalPageFile;
-    uint32_t dwAvailPageFile;
-    uint32_t dwTotalVirtual;
-    uint32_t dwAvailVirtual;
-} MemoryInfo;
+    size_t dwTotalPhys;
+    size_t dwAvailPhys;
+    size_t dwTotalPageFile;
+    size_t dwAvailPageFile;
+    size_t dwTotalVirtual;
+    size_t dwAvailVirtual;
+} MEMORYSTATUS;
 
 /* Reads the "Name:   123 kB" lines of the given file in one pass: values[i], in bytes, for
  * names[i]; a missing line leaves 0. */
@@ -42,12 +44,12 @@ static void read_kb(const char *file, const char *const names[], unsigned long l
     fclose(f);
 }
 
-static uint32_t clamp(unsigned long long value)
+static size_t clamp(unsigned long long value)
 {
-    return value > 0xFFFFFFFFull ? 0xFFFFFFFFu : (uint32_t)value;
+    return value > SIZE_MAX ? SIZE_MAX : (size_t)value;
 }
 
-void GlobalMemoryStatus(MemoryInfo *info)
+void GlobalMemoryStatus(MEMORYSTATUS *info)
 {
     static const char *const memNames[] = { "MemTotal", "MemAvailable", "SwapTotal", "SwapFree" };
     static const char *const statusNames[] = { "VmSize" };
@@ -63,7 +65,7 @@ void GlobalMemoryStatus(MemoryInfo *info)
     struct rlimit as;
     if (getrlimit(RLIMIT_AS, &as) == 0) limit = as.rlim_cur;
 
-    info->dwLength = sizeof(MemoryInfo);
+    info->dwLength = sizeof(MEMORYSTATUS);
     info->dwMemoryLoad = totalPhys == 0 ? 0 : (uint32_t)((totalPhys - availPhys) * 100 / totalPhys);
     info->dwTotalPhys = clamp(totalPhys);
     info->dwAvailPhys = clamp(availPhys);

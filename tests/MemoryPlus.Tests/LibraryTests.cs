@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using Com.TalreFen.FormSkin;
 using Com.TalreFen.FormSkin._Common;
@@ -134,7 +136,27 @@ namespace MemoryPlus.Tests
             Assert.Null(MemorySettingManager.ReadSetting(Path.Combine(dir, "missing.XML")));
             File.WriteAllText(file, "<broken");
             Assert.Null(MemorySettingManager.ReadSetting(file));
+            using (FileStream fs = File.Create(file))
+            {
+                new SoapFormatter().Serialize(fs, new OtherType());
+            }
+            Assert.Null(MemorySettingManager.ReadSetting(file));
+            Assert.False(OtherType.Made);
             Assert.False(MemorySettingManager.SaveSetting(setting, Path.Combine(dir, "no", "such", "dir.XML")));
+        }
+
+        /// <summary>
+        /// A serializable type that is no part of MemorySetting and records being made from a file.
+        /// </summary>
+        [Serializable]
+        public class OtherType : IDeserializationCallback
+        {
+            public static bool Made;
+
+            public void OnDeserialization(object sender)
+            {
+                Made = true;
+            }
         }
 
         [Fact]

@@ -38,6 +38,9 @@ namespace Com.TalreFen.ImMemory.MemoryControls
             Graphics graph = Graphics.FromImage(bit);
             graph.Clear(this.m_SelectedColor);
             graph.Save();
+            graph.Dispose();
+            // 每个调用者都用新图替换 BackgroundImage，旧图在此释放
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             return bit;
         }
         #endregion

@@ -35,7 +35,11 @@ namespace Com.TalreFen.ImMemory.MemoryControls
         public Color WarnningColor
         {
             get { return m_WarnningColor; }
-            set { m_WarnningColor = value; }
+            set
+            {
+                m_WarnningColor = value;
+                this.Invalidate();
+            }
         }
         #endregion
         #region Private Methods
@@ -44,8 +48,10 @@ namespace Com.TalreFen.ImMemory.MemoryControls
             MemoryInfo mInfo = new MemoryInfo(88, 88, 88, 88, 88, 88, 88, 88);
             MemorySetting setting = new MemorySetting();
             setting.IconSetting.WarnningAreaBackColor_Normal = m_WarnningColor;
-            Bitmap bit = MemoryIcon.DrawIcon(mInfo,setting);
-            g.DrawImage(bit, 0, 0);
+            using (Bitmap bit = MemoryIcon.DrawIcon(mInfo,setting))
+            {
+                g.DrawImage(bit, 0, 0);
+            }
         }
         # endregion
         #region Override Method
@@ -76,7 +82,10 @@ namespace Com.TalreFen.ImMemory.MemoryControls
 
         public void WarningColorSelector_ColorChanged(Object sender, EventArgs e)
         {
-            DrawImage(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+            {
+                DrawImage(g);
+            }
         }
 
         private void WarningColorSelector_Load(object sender, EventArgs e)
