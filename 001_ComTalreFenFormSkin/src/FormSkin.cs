@@ -108,12 +108,12 @@ namespace Com.TalreFen.FormSkin
             }
             else
             {
-                // Extraction happens once per instance; later calls reuse the files already
-                // listed.
+                // Extraction happens once per instance, and again after ClearTempFiles; later
+                // calls reuse the files already listed.
                 if (!this._isOutputResources) this.OutputResources();
                 string skinFile = GetSkinPathByName(skinName);
-                // Also fails if the temp file was deleted after extraction, e.g. by
-                // ClearTempFiles.
+                // Also fails if the temp file was deleted after extraction, e.g. by another
+                // instance's ClearTempFiles.
                 if (string.IsNullOrEmpty(skinFile) || !File.Exists(skinFile))
                 {
                     throw new Exception(string.Format("未找到名为“{0}”的皮肤文件！", skinName));
@@ -138,12 +138,21 @@ namespace Com.TalreFen.FormSkin
             }
         }
         /// <summary>
-        /// EndInvoke is required to finish the BeginInvoke call; an exception from DoApplySkin is
-        /// rethrown here on the pool thread.
+        /// EndInvoke is required to finish the BeginInvoke call, on the delegate that began it,
+        /// which BeginInvoke hands on as the state; an exception from DoApplySkin is rethrown by
+        /// EndInvoke and written to the console here, as an uncaught one would end the program.
         /// </summary>
         private void FinishSkinDelegate(IAsyncResult result)
         {
-            ApplySkinDele.EndInvoke(result);
+            try
+            {
+                ((ApplySkinDelegate)result.AsyncState).EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                // Mono's Control.Invoke wraps DoApplySkin's exception; the base one tells why.
+                Console.WriteLine(ex.GetBaseException().Message);
+            }
         }
         /// <summary>
         /// 移除窗体皮肤
@@ -181,9 +190,9 @@ namespace Com.TalreFen.FormSkin
         public void ApplySkinToFormAsync(Form targetForm, string skinName)
         {
             this.ApplySkinDele = new ApplySkinDelegate(DoApplySkin);
-            // Returns immediately; a missing skin surfaces only through FinishSkinDelegate, not to
-            // this caller.
-            ApplySkinDele.BeginInvoke(targetForm, skinName, true, new AsyncCallback(FinishSkinDelegate), null);
+            // Returns immediately; a missing skin surfaces only on the console, through
+            // FinishSkinDelegate, not to this caller.
+            ApplySkinDele.BeginInvoke(targetForm, skinName, true, new AsyncCallback(FinishSkinDelegate), ApplySkinDele);
         }
         /// <summary>
         /// 使用指定的皮肤
@@ -243,8 +252,9 @@ namespace Com.TalreFen.FormSkin
                 try
                 {
                     // Deletion errors, such as files held open by a loaded engine, are swallowed;
-                    // the manager still reports extracted state.
+                    // the manager then still reports extracted state.
                     Directory.Delete(_skinManager.TempDir, true);
+                    _isOutputResources = false;
                 }
                 catch
                 {

@@ -43,6 +43,18 @@ namespace MemoryPlus.Tests
                 Assert.True(Ui.WaitFor(() => Ui.SkinnedForms().Contains(form)));
                 skin.RemoveFormSkin(form, true);
 
+                // With a handle both calls wait for this thread, so they overlap; each ends on its
+                // own delegate, and the unknown skin is written out instead of ending the program.
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                string output = Ui.CaptureStdout(() =>
+                {
+                    skin.ApplySkinToFormAsync(form, "NoSuchSkin");
+                    skin.ApplySkinToFormAsync(form, "SportsCyan");
+                }, "未找到名为“NoSuchSkin”的皮肤文件！");
+                Assert.Contains("未找到名为“NoSuchSkin”的皮肤文件！", output);
+                Assert.True(Ui.WaitFor(() => Ui.SkinnedForms().Contains(form)));
+                skin.RemoveFormSkin(form, true);
+
                 Exception unknown = Assert.Throws<Exception>(() => skin.ApplySkinToForm(form, "NoSuchSkin"));
                 Assert.Equal("未找到名为“NoSuchSkin”的皮肤文件！", unknown.Message);
             }
