@@ -222,10 +222,12 @@ namespace MemoryPlus
                 MemorySetting.MemoryWarningLevel_TooLow = (int)set_MemoryWarningLevel_TooLow_Num.Value;
                 MemorySetting.AutoCleanMemoryUnderLow = set_AutoCleanMemoryUnderLow_Ckb.Checked;
                 MemorySetting.AutoCleanLevel = (int)set_AutoCleanLevel_Num.Value;
-                // int.Parse throws on empty or non-numeric text. The catch then returns false and
-                // the caller neither saves nor re-applies settings. Fields assigned above this
-                // line stay updated in memory.
-                MemorySetting.AutoCleanTimeSpan = int.Parse(set_AutoCleanTimeSpan_Txt.Text);
+                // int.Parse throws on empty or non-numeric text, and a value under 1 is thrown out
+                // as well. The catch then returns false and the caller neither saves nor re-applies
+                // settings. Fields assigned above this line stay updated in memory.
+                int autoCleanTimeSpan = int.Parse(set_AutoCleanTimeSpan_Txt.Text);
+                if (!(autoCleanTimeSpan > 0)) throw new Exception("自动回收时间必须为大于0的整数！");
+                MemorySetting.AutoCleanTimeSpan = autoCleanTimeSpan;
                 MemorySetting.AutoCleanMemoryByTime =set_AutoCleanMemoryByTime_Ckb.Checked;
                 MemorySetting.IconSetting.WarnningAreaBackColor_Normal = set_WarnningAreaBackColor_Normal_WCS.WarnningColor;
                 MemorySetting.IconSetting.WarnningAreaBackColor_Low = set_WarnningAreaBackColor_Low_WCS.WarnningColor;
@@ -322,7 +324,7 @@ namespace MemoryPlus
                 // program is highlighted. Column 1 holds the name and column 2 the memory, as set
                 // in CreateProcessItem.
                 item.ForeColor = MemorySetting.NoCleanProcesses.Contains(item.SubItems[1].Text) ? Color.DarkGreen : Color.Black;
-                item.Font = MemorySetting.NoCleanProcesses.Contains(item.SubItems[1].Text) ? new Font(item.Font.FontFamily, item.Font.Size, FontStyle.Bold) : tabProcesses.Font;
+                item.Font = MemorySetting.NoCleanProcesses.Contains(item.SubItems[1].Text) ? (item.Font.Bold ? item.Font : new Font(item.Font.FontFamily, item.Font.Size, FontStyle.Bold)) : tabProcesses.Font;
             }
         }
         #endregion
@@ -346,13 +348,14 @@ namespace MemoryPlus
             panCover.Dispose();
             try
             {
-                {
-                    if (panCPU.BackgroundImage != null) panCPU.BackgroundImage.Dispose();
-                }
+                // The old image is disposed only once the new one is set, so a failed read leaves
+                // the panel a live image.
+                Image toDispose = panCPU.BackgroundImage;
                 int cpuUsage = (int)ProcessorUsage.NextValue();
 
                 Bitmap bitmap = ImageTool.GetCpuImage(cpuUsage);
                 panCPU.BackgroundImage = bitmap;
+                if (toDispose != null) toDispose.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -425,6 +428,7 @@ namespace MemoryPlus
                 {
                     Bitmap bitmap = MemoryIcon.DrawIcon(info, MemorySetting);
                     Icon newIcon = Icon.FromHandle(bitmap.GetHicon());
+                    bitmap.Dispose();
                     ntiMain.Icon = newIcon;
 
                     // 去掉这个会发生内存泄漏
@@ -956,13 +960,14 @@ namespace MemoryPlus
         private void btn结束进程_Click(object sender, EventArgs e)
         {
             string content = string.Empty;
-            // Ids are captured before the confirmation dialog. A process can exit while the dialog
-            // is open, and then GetProcessById throws and lands in the catch.
-            List<int> pids = new List<int>();
+            // Ids and names are captured before the confirmation dialog. A process can exit while
+            // the dialog is open, and then GetProcessById throws and lands in the catch, which
+            // names it by the captured name.
+            Dictionary<int, string> pids = new Dictionary<int, string>();
             foreach (ListViewItem item in lsvProcesses.SelectedItems)
             {
                 content += string.Format("{0},", item.SubItems[1].Text);
-                pids.Add(int.Parse(item.SubItems[0].Text));
+                pids.Add(int.Parse(item.SubItems[0].Text), item.SubItems[1].Text);
             }
             content = content.EndsWith(",") ? content.Substring(0, content.Length - 1) : content;
 
@@ -970,15 +975,15 @@ namespace MemoryPlus
             DialogResult res = MessageBox.Show(info, "结束进程", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (res == DialogResult.Yes)
             {
-                foreach (int pid in pids)
+                foreach (KeyValuePair<int, string> pid in pids)
                 {
                     try
                     {
-                        Process.GetProcessById(pid).Kill();
+                        Process.GetProcessById(pid.Key).Kill();
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(string.Format("无法关闭进程“{0}”！\n\n{1}", Process.GetProcessById(pid).ProcessName, ex.Message), "结束进程失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(string.Format("无法关闭进程“{0}”！\n\n{1}", pid.Value, ex.Message), "结束进程失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -1014,6 +1019,7 @@ namespace MemoryPlus
         {
             FrmNoCleanManager f = new FrmNoCleanManager(MemorySetting.NoCleanProcesses);
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void set_MemoryWarningLevel_Low_ValueChanged(object sender, EventArgs e)

@@ -42,7 +42,12 @@ namespace MemoryPlus
                 LinearGradientBrush _brush = new LinearGradientBrush(r, Color.FromArgb(0, 128, 0), Color.FromArgb(128, 0, 0), 0f);
                 // The gradient track is painted first and the solid green fill drawn over it.
                 g.FillRectangle(_brush, r);
-                g.FillRectangle(new SolidBrush(Color.FromArgb(0, 255, 0)), r2);
+                using (Brush fillBrush = new SolidBrush(Color.FromArgb(0, 255, 0)))
+                {
+                    g.FillRectangle(fillBrush, r2);
+                }
+                _brush.Dispose();
+                g.Dispose();
                 return bImage;
             }
             catch (Exception ex)
@@ -118,6 +123,10 @@ namespace MemoryPlus
                 Console.WriteLine("ImageTool>>>GetMomoryInfoImage:" + ex.Message);
                 return null;
             }
+            finally
+            {
+                pen.Dispose();
+            }
         }
         /// <summary>
         /// 取得内存量Image
@@ -156,9 +165,13 @@ namespace MemoryPlus
             // Centers the measured text block in the given size.
             p.X = size.Width / 2f - s.Width / 2f;
             p.Y = size.Height / 2f - s.Height / 2f;
-            g.DrawString(text, f, new SolidBrush(Color.WhiteSmoke), p);
+            using (Brush brush = new SolidBrush(Color.WhiteSmoke))
+            {
+                g.DrawString(text, f, brush, p);
+            }
             g.Save();
             g.Dispose();
+            f.Dispose();
             return bimage;
         }
     }

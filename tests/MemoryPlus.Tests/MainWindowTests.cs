@@ -186,6 +186,24 @@ namespace MemoryPlus.Tests
                 Ui.Raise(Frm, "btn结束进程_Click");
             }
             Assert.True(child.WaitForExit(5000));
+
+            // One that exits while the box is open is named in an error box.
+            Process gone = Process.Start("sleep", "60");
+            Select(ListedProcess(gone.Id));
+            using (Ui.Dialogs boxes = new Ui.Dialogs(form =>
+            {
+                if (!gone.HasExited)
+                {
+                    gone.Kill();
+                    gone.WaitForExit();
+                }
+                form.DialogResult = DialogResult.Yes;
+                return Ui.Get<string>(form, "msgbox_text");
+            }))
+            {
+                Ui.Raise(Frm, "btn结束进程_Click");
+                Assert.StartsWith("无法关闭进程“sleep”！", boxes.Texts.Last());
+            }
         }
 
         [Fact]
