@@ -401,7 +401,20 @@ namespace MemoryPlus
         {
             try
             {
-                List<Process> allProcessList = new List<Process>(Process.GetProcesses());
+                List<Process> allProcessList = new List<Process>();
+                foreach (Process p in Process.GetProcesses())
+                {
+                    // Under Mono a process's name is read on first use and that throws once the
+                    // process has gone, which would end this tick; it is read here once, and a
+                    // process that has gone is left out.
+                    try
+                    {
+                        if (p.ProcessName != null) allProcessList.Add(p);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
 
                 List<Process> existProcessItemList = new List<Process>();
 
