@@ -172,17 +172,17 @@ namespace MemoryPlus
                     // Value outside Minimum..Maximum throws. That would abort the rest of this
                     // method into the catch.
                     set_MemoryWarningLevel_Low_Num.Maximum = (int)info.dwTotalPhys;
-                    set_MemoryWarningLevel_Low_Num.Value = (int)setting.MemoryWarningLevel_Low;
+                    set_MemoryWarningLevel_Low_Num.Value = setting.MemoryWarningLevel_Low;
                     // TooLow can never exceed Low, because its Maximum is pinned to the Low value.
                     // set_MemoryWarningLevel_Low_ValueChanged keeps the same rule when the user
                     // edits Low.
-                    set_MemoryWarningLevel_TooLow_Num.Maximum = (int)setting.MemoryWarningLevel_Low;
-                    set_MemoryWarningLevel_TooLow_Num.Value = (int)setting.MemoryWarningLevel_TooLow;
+                    set_MemoryWarningLevel_TooLow_Num.Maximum = setting.MemoryWarningLevel_Low;
+                    set_MemoryWarningLevel_TooLow_Num.Value = setting.MemoryWarningLevel_TooLow;
                     set_AutoCleanMemoryUnderLow_Ckb.Checked = setting.AutoCleanMemoryUnderLow;
                     // The auto-clean threshold is capped at half of physical memory in MB. For
                     // example, with 8192 MB installed it is capped at 4096.
                     set_AutoCleanLevel_Num.Maximum = (int)(info.dwTotalPhys / 2);
-                    set_AutoCleanLevel_Num.Value = (int)setting.AutoCleanLevel;
+                    set_AutoCleanLevel_Num.Value = setting.AutoCleanLevel;
                     set_AutoCleanTimeSpan_Txt.Text = setting.AutoCleanTimeSpan.ToString();
                     set_AutoCleanMemoryByTime_Ckb.Checked = setting.AutoCleanMemoryByTime;
 
@@ -201,7 +201,7 @@ namespace MemoryPlus
                     if (set_AutoRunAfterSystemStarted_Ckb.Checked) RegistryManager.CheckAutoRun(true);
                     else RegistryManager.DeleteKey();
 
-                    set_LogMaxRow_Num.Value = (int)setting.LogMaxRow;
+                    set_LogMaxRow_Num.Value = setting.LogMaxRow;
                 }
             }
             catch (Exception ex)
@@ -438,15 +438,13 @@ namespace MemoryPlus
 
             try
             {
-                {
-                    Bitmap bitmap = MemoryIcon.DrawIcon(info, MemorySetting);
-                    Icon newIcon = Icon.FromHandle(bitmap.GetHicon());
-                    bitmap.Dispose();
-                    ntiMain.Icon = newIcon;
+                Bitmap bitmap = MemoryIcon.DrawIcon(info, MemorySetting);
+                Icon newIcon = Icon.FromHandle(bitmap.GetHicon());
+                bitmap.Dispose();
+                ntiMain.Icon = newIcon;
 
-                    // 去掉这个会发生内存泄漏
-                    MemoryIcon.DestroyIcon(newIcon.Handle);
-                }
+                // 去掉这个会发生内存泄漏
+                MemoryIcon.DestroyIcon(newIcon.Handle);
             }
             catch (Exception ex)
             {
@@ -494,8 +492,6 @@ namespace MemoryPlus
             int delta = (int)(picMemoryInfo.Height / ((float)segmentationCount));
             int deltaData = (int)((float)totalMemory / segmentationCount);
 
-            int top = 0;
-            int j = 0;
             for (int i = 0; i <= segmentationCount; i++)
             {
                 Label lab = new Label();
@@ -510,8 +506,6 @@ namespace MemoryPlus
                 // height so it stays inside the bar's extent.
                 if (i == segmentationCount) lab.Top -= lab.Height;
                 this.panMemory.Controls.Add(lab);
-                top += delta;
-                j++;
             }
         }
 
@@ -766,8 +760,7 @@ namespace MemoryPlus
                 itemtemp.Click += new EventHandler(item视图菜单切换选项卡_Click);
                 this.视图VToolStripMenuItem.DropDownItems.Add(itemtemp);
             }
-            ToolStripSeparator s3 = new ToolStripSeparator();
-            视图VToolStripMenuItem.DropDownItems.Add(s3);
+            视图VToolStripMenuItem.DropDownItems.Add(new ToolStripSeparator());
             ToolStripMenuItem hideWindow = new ToolStripMenuItem("隐藏窗口(&H)", btn退出程序.Image);
             hideWindow.Click += new EventHandler(隐藏窗口HToolStripMenuItem_Click);
             视图VToolStripMenuItem.DropDownItems.Add(hideWindow);
@@ -896,7 +889,6 @@ namespace MemoryPlus
 
         private void lsvProcesses_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color colorRemoveCleanProcess = Color.DarkGreen;
             if (lsvProcesses.SelectedItems.Count == 1)
             {
                 ListViewItem item = lsvProcesses.SelectedItems[0];

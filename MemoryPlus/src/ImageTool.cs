@@ -39,14 +39,14 @@ namespace MemoryPlus
                 RectangleF r = new RectangleF(73, 4, 190, 16);
                 // Filled width scales with the percentage, for example 50 gives 95 of 190 pixels.
                 RectangleF r2 = new RectangleF(73, 4, 190 * ((float)cpuPercent) / 100, 16);
-                LinearGradientBrush _brush = new LinearGradientBrush(r, Color.FromArgb(0, 128, 0), Color.FromArgb(128, 0, 0), 0f);
+                LinearGradientBrush gradientBrush = new LinearGradientBrush(r, Color.FromArgb(0, 128, 0), Color.FromArgb(128, 0, 0), 0f);
                 // The gradient track is painted first and the solid green fill drawn over it.
-                g.FillRectangle(_brush, r);
+                g.FillRectangle(gradientBrush, r);
                 using (Brush fillBrush = new SolidBrush(Color.FromArgb(0, 255, 0)))
                 {
                     g.FillRectangle(fillBrush, r2);
                 }
-                _brush.Dispose();
+                gradientBrush.Dispose();
                 g.Dispose();
                 return bImage;
             }

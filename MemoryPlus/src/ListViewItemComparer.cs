@@ -34,28 +34,28 @@ namespace MemoryPlus
             ListViewItem A = (ListViewItem)x;
             ListViewItem B = (ListViewItem)y;
 
-            ColumnHeader xColumn = ((ListViewItem)x).ListView.Columns[col];
+            ColumnHeader xColumn = A.ListView.Columns[col];
             // A column with no Tag sorts ascending; the caller must keep a SortOrder in the Tag to
             // flip the direction.
-            SortOrder xOrFly = ((xColumn.Tag == null)) ? SortOrder.Ascending : (SortOrder)xColumn.Tag;
+            SortOrder sortOrder = (xColumn.Tag == null) ? SortOrder.Ascending : (SortOrder)xColumn.Tag;
             // Ascending yields -1 so each difference is negated before it is returned.
-            int ixOrFly = (xOrFly == SortOrder.Ascending) ? -1 : 1;
+            int sign = (sortOrder == SortOrder.Ascending) ? -1 : 1;
 
             switch (col)
             {
                 case 0:
                     // IDs compare by integer difference, so the text must parse as an int or Parse
                     // throws.
-                    return ixOrFly * (int.Parse(A.SubItems[0].Text) - int.Parse(B.SubItems[0].Text));
+                    return sign * (int.Parse(A.SubItems[0].Text) - int.Parse(B.SubItems[0].Text));
                 case 1:
-                    return ixOrFly * (A.SubItems[1].Text).CompareTo(B.SubItems[1].Text);
+                    return sign * A.SubItems[1].Text.CompareTo(B.SubItems[1].Text);
                 case 2:
                     // Memory text such as "1,234 K" has its commas and K removed before parsing,
                     // giving 1234.
-                    return ixOrFly * (int.Parse(A.SubItems[2].Text.Replace(",", "").Replace("K", "").Trim()) - int.Parse(B.SubItems[2].Text.Replace(",", "").Replace("K", "").Trim()));
+                    return sign * (int.Parse(A.SubItems[2].Text.Replace(",", "").Replace("K", "").Trim()) - int.Parse(B.SubItems[2].Text.Replace(",", "").Replace("K", "").Trim()));
                 default:
                     // The fallback ignores the sort direction.
-                    return (string.Compare(A.SubItems[1].Text, B.SubItems[1].Text)) ;
+                    return string.Compare(A.SubItems[1].Text, B.SubItems[1].Text);
             }
         }
     }
